@@ -9,7 +9,7 @@ using static UnityEngine.Object;
 
 public static class Host
 {
-    // Starts the program afresh: the menu is loaded in one frame and started in the next.
+    // Starts afresh: the menu loads in one frame and starts in the next.
     public static void Boot(bool adLoaded = true)
     {
         Time.time = 0;
@@ -66,7 +66,6 @@ public static class Host
         hud.AddComponent<healthand>();
     }
 
-    // Runs one command; returns the status line or the list of commands.
     public static string Do(string line)
     {
         var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);

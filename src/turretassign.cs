@@ -20,6 +20,7 @@ public class turretassign : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
+        if (turget == null) turget = GameObject.FindGameObjectWithTag("GameController").GetComponent<Transform>();
         // Costs a life only once the projectile's position matches the player's.
         if (turget.transform.position == target.transform.position)
         {

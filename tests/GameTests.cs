@@ -8,7 +8,6 @@ using static UnityEngine.Object;
 // Engine state is static: one class, so xunit runs the tests one at a time.
 public class GameTests
 {
-    // What the example prints as it (boots and) runs the commands.
     static string Run(bool boot, params string[] commands)
     {
         var output = new StringWriter();
@@ -20,10 +19,8 @@ public class GameTests
 
     static int Ads(string output) => output.Split("ad shown").Length - 1;
 
-    // The status after the game scene's first frame.
     static string Play() => Run(true, "click PlayGame", "wait 0.02");
 
-    // A copy of the projectile prefab, as a spawner makes.
     static GameObject Shoot(float x, float y) =>
         Instantiate(FindObjectsOfType<Spawn_normal>()[0].turret, new Vector3(x, y, 0), Quaternion.identity);
 
@@ -78,11 +75,12 @@ public class GameTests
     {
         Play();
         Shoot(0, 3);
+        var late = Shoot(0, 5);
         var seen = Run(false, "wait 2");
         Assert.Contains("sound: explosion", seen);
-        Assert.Matches("lives 2 .*projectiles 0", seen);
-        // Standing exactly on the player, turretassign takes one more beside the trigger's.
-        Shoot(0, 0);
+        Assert.Matches("lives 2 .*projectiles 1", seen);
+        // Exactly on the player, turretassign takes one more, also once the projectile it found is gone.
+        late.transform.position = Vector3.zero;
         Assert.Contains("lives 0", Run(false, "wait 0.02"));
     }
 

@@ -12,6 +12,11 @@ public class Object
 {
     public string name;
 
+    // As in Unity, a destroyed object equals null.
+    public static bool operator ==(Object a, Object b) => ReferenceEquals(a?.Alive(), b?.Alive());
+    public static bool operator !=(Object a, Object b) => !(a == b);
+    object Alive() => ((this as Component)?.gameObject ?? this) is GameObject g && !GameObject.all.Contains(g) ? null : this;
+
     public static void Destroy(Object obj) => PlayerLoop.doomed.Add(obj);
 
     // A running copy: its fields that pointed at the original or its components point at the copy's.
@@ -72,7 +77,7 @@ public class Transform : Component
 {
     public Vector3 position;
 
-    // The scripts turn only about forward: a turn in the x-y plane.
+    // The scripts turn only about forward: in the x-y plane.
     public void RotateAround(Vector3 point, Vector3 axis, float angle)
     {
         float a = angle * MathF.PI / 180 * MathF.Sign(axis.z), cos = MathF.Cos(a), sin = MathF.Sin(a);
@@ -98,7 +103,6 @@ public static class PlayerLoop
     static readonly HashSet<MonoBehaviour> started = new();
     static HashSet<(Collider, Collider)> touching = new();
 
-    // Calls b's method of that name, public or not, where b has one.
     public static void Call(MonoBehaviour b, string method, params object[] args) =>
         b.GetType().GetMethod(method, Any)?.Invoke(b, args);
 

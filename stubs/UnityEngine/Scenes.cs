@@ -6,7 +6,7 @@ namespace UnityEngine.SceneManagement
 {
     public record struct Scene(int buildIndex, string name);
 
-    // The host registers the scenes in build order; a load happens at the end of the frame.
+    // Scenes in build order; a load happens at the end of the frame.
     public static class SceneManager
     {
         public static readonly List<(string name, Action build)> scenes = new();

@@ -42,7 +42,6 @@ public static class Random
 {
     static readonly System.Random source = new();
 
-    // Between min and max, also when min is the larger.
     public static float Range(float min, float max) => min + (float)source.NextDouble() * (max - min);
 }
 
@@ -71,7 +70,6 @@ public static class Application
     public static void Quit() => isPlaying = false;
 }
 
-// Kept in a text file in the current folder.
 public static class PlayerPrefs
 {
     public const string path = "PlayerPrefs.txt";
