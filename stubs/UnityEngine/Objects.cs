@@ -120,7 +120,7 @@ public static class PlayerLoop
         var colliders = Object.FindObjectsOfType<Collider>();
         var now = new HashSet<(Collider, Collider)>();
         foreach (var a in colliders)
-            foreach (var b in colliders.SkipWhile(c => c != a).Skip(1))
+            foreach (var b in colliders.SkipWhile(c => !ReferenceEquals(c, a)).Skip(1))
                 if ((a.transform.position - b.transform.position).magnitude <= a.radius + b.radius && now.Add((a, b)) && !touching.Contains((a, b)))
                 {
                     foreach (var m in a.gameObject.components.OfType<MonoBehaviour>()) Call(m, "OnTriggerEnter", b);
