@@ -17,8 +17,7 @@ public class Turret_script : MonoBehaviour {
 
     // Update is called once per frame
     void Update () {
-        Vector2 d = new Vector2(0f, 0f);
-        transform.LookAt(d);
+        transform.LookAt(Vector3.zero);
         // Moves speed units per second straight at the target.
         transform.position = Vector2.MoveTowards(transform.position, target.position, speed * Time.deltaTime);
 	}
