@@ -16,11 +16,11 @@ public class DaGuy : MonoBehaviour
     /// <summary>
     /// 3D trigger callback, so both colliders must be 3D.
     /// </summary>
-    void OnTriggerEnter(Collider d)
+    void OnTriggerEnter(Collider col)
     {
-        if (d.gameObject.tag == "GameController")
+        if (col.gameObject.tag == "GameController")
         {
-            Destroy(d.gameObject);
+            Destroy(col.gameObject);
             audio.PlayOneShot(ExplosionSound);
             Healthy--;
 
